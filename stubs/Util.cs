@@ -10,6 +10,8 @@ namespace Ixlelin.Framework.Util
 {
     public static class ZZGeneral
     {
+        private static readonly string _DbName = ConfigurationManager.AppSettings["DbName"];
+
         public static string Base64Encoder(string text)
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
@@ -21,10 +23,10 @@ namespace Ixlelin.Framework.Util
             return HttpContext.Current == null ? "" : HttpContext.Current.Request[name] ?? "";
         }
 
-        /// <summary>The SQLite file, appSettings "DbName".</summary>
+        /// <summary>The SQLite file, appSettings "DbName", read once.</summary>
         public static string DbName()
         {
-            return ConfigurationManager.AppSettings["DbName"];
+            return _DbName;
         }
     }
 
