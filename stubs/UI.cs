@@ -37,7 +37,7 @@ namespace Ixlelin.Framework.UI
                 return;
             }
             writer.Write("<tr><td>" + HttpUtility.HtmlEncode(Caption) + (Compulsory ? " *" : "") + "</td><td>");
-            writer.Write("<input type=\"" + InputType + "\" name=\"" + HttpUtility.HtmlAttributeEncode(Name) + "\" value=\"" + HttpUtility.HtmlAttributeEncode(Text) + "\"" + (Length > 0 ? " maxlength=\"" + Length + "\"" : "") + " />");
+            Window.Input(writer, InputType, Name, Text, Length > 0 ? " maxlength=\"" + Length + "\"" : "");
             writer.Write("</td></tr>");
         }
     }
@@ -287,9 +287,9 @@ namespace Ixlelin.Framework.UI
             writer.Flush();
         }
 
-        internal static void Input(HtmlTextWriter writer, string type, string name, string value)
+        internal static void Input(HtmlTextWriter writer, string type, string name, string value, string more = "")
         {
-            writer.Write("<input type=\"" + type + "\" name=\"" + HttpUtility.HtmlAttributeEncode(name) + "\" value=\"" + HttpUtility.HtmlAttributeEncode(value) + "\" />");
+            writer.Write("<input type=\"" + type + "\" name=\"" + HttpUtility.HtmlAttributeEncode(name) + "\" value=\"" + HttpUtility.HtmlAttributeEncode(value) + "\"" + more + " />");
         }
     }
 }
