@@ -145,11 +145,7 @@ namespace Dot.StreamObject
         public void RetrieveEntity(EntityObject entity)
         {
             CriteriaRetrieve criteria = new CriteriaRetrieve(entity.GetType());
-            Condition where = criteria.NewCondition();
-            foreach (KeyValuePair<PropertyInfo, AttributeMapping> map in KeyMappings(entity.GetType()))
-            {
-                where.Equals(map.Value.ColumnName, Convert.ToString(map.Key.GetValue(entity, null), CultureInfo.InvariantCulture));
-            }
+            KeyCondition(entity, criteria.NewCondition());
             criteria.Top = 1;
             Select(criteria, () => entity);
         }
@@ -273,16 +269,22 @@ namespace Dot.StreamObject
             return XLookup.Column(EntityObject.Mappings(type)[0].Value.TableName);
         }
 
-        private List<KeyValuePair<PropertyInfo, AttributeMapping>> KeyMappings(Type type)
+        /// <summary>Adds Equals for each of the entity's key columns, as the table's own key names them.</summary>
+        private void KeyCondition(EntityObject entity, Condition where)
         {
-            List<string> keys = Keys(EntityObject.Mappings(type)[0].Value.TableName);
-            return EntityObject.Mappings(type).FindAll(map => keys.Contains(map.Value.ColumnName));
+            List<KeyValuePair<PropertyInfo, AttributeMapping>> maps = EntityObject.Mappings(entity.GetType());
+            List<string> keys = Keys(maps[0].Value.TableName);
+            foreach (KeyValuePair<PropertyInfo, AttributeMapping> map in maps.FindAll(map => keys.Contains(map.Value.ColumnName)))
+            {
+                where.Equals(map.Value.ColumnName, Convert.ToString(map.Key.GetValue(entity, null), CultureInfo.InvariantCulture));
+            }
         }
 
         private string KeyWhere(EntityObject entity)
         {
-            List<string> where = KeyMappings(entity.GetType()).ConvertAll(map => XLookup.Column(map.Value.ColumnName) + " = " + Bind(ToColumn(map.Key.GetValue(entity, null))));
-            return " WHERE " + string.Join(" AND ", where);
+            Condition where = new Condition();
+            KeyCondition(entity, where);
+            return " WHERE " + where.Sql(this);
         }
 
         private static object ToColumn(object value)
