@@ -8,7 +8,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>A fresh test.db per test, made from the SQL files as ./start makes the page's.</summary>
-public abstract class DbTest
+public abstract class DbTest : IDisposable
 {
     protected static readonly string File = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test.db");
 
@@ -41,6 +41,12 @@ public abstract class DbTest
     }
 
     protected StreamContext Trans;
+
+    /// <summary>Closes the test's last context, so no open transaction leaves a journal beside the next test's file.</summary>
+    public void Dispose()
+    {
+        if (Trans != null) Trans.Close();
+    }
 
     /// <summary>The model as UID02119CUI.Process sets it up, on a new context (the last one closed).</summary>
     protected UID02119CM Model(string logon)
