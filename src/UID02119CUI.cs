@@ -96,6 +96,8 @@ namespace Ixlelin.UserPanel
             String              cTemp           = "";
 
             
+            cEntity.BPN_CODE                                        = _UID02119CV.ZZPanels["UID02119A", "XBPN_CODE"];
+
             if (cDefined_Code == "LOOKUP")
             { 
                 if (_UID02119CV.ZZWebOption != "")
@@ -140,9 +142,7 @@ namespace Ixlelin.UserPanel
                     _XEventArgs.Data["LOOKUP_COLUMN_NAME"]          = "BPN_CODE";
 
                     _UID02119CV.ZZPanels["UID02119C", "lookup"]     = _UID02119CV.ZZLookup;
-                    // The saved "column" is the lookup text itself here, not "BPN_CODE"; ACTIVETAB
-                    // restores it into ZZWebOption from this slot.
-                    _UID02119CV.ZZPanels["UID02119C", "column"]     = _UID02119CV.ZZLookup;
+                    _UID02119CV.ZZPanels["UID02119C", "column"]     = "BPN_CODE";
 
                 }
             }
@@ -170,10 +170,6 @@ namespace Ixlelin.UserPanel
 
                 cEntity.BPN_CODE                                    = _UID02119CV.ZZPanels["UID02119A", "XBPN_CODE"];
             }
-
-            // This runs for every event code and overrides any code set above, so PICKUP and
-            // ACTIVETAB retrieve by the "UID02119A" panel value rather than their own.
-            cEntity.BPN_CODE                                        = _UID02119CV.ZZPanels["UID02119A", "XBPN_CODE"];
 
             ZZTrace.Debug(
                 ZFILE_NAME,

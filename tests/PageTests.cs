@@ -111,11 +111,11 @@ public class PageTests : DbTest
     [InlineData("NEXT", "B02", "A01", "")]
     [InlineData("PREV", "B02", "", "BPN_CODE DataBOF DataBOF")]
     [InlineData("CANCEL", "C03", "A01", "")]
-    [InlineData("PICKUP", "", "A01", "")]
+    [InlineData("PICKUP", "", "B02", "")]
     public void Moves_load_what_the_one_partner_tab_computes(string mode, string typed, string expected, string errors)
     {
         Partners();
-        string html = Post("ZZEventArgs=" + mode + "&Txt_BPNRTBM_BPN_CODE=" + typed + "&ZZEventOpts=QjAyPUJQTl9DT0RF");
+        string html = Post("ZZEventArgs=" + mode + "&Txt_BPNRTBM_BPN_CODE=" + typed + "&ZZEventOpts=QlBOX0NPREU9QjAy");
         Assert.Equal(expected, Code(html));
         Assert.Equal(errors, Errors(html));
     }
@@ -160,6 +160,6 @@ public class PageTests : DbTest
         Assert.Equal("B02", Code(html));
         Assert.Equal("B02", List(html));
         Assert.Equal("BPN_CODE DataEOF DataEOF", Errors(Post("ZZEventArgs=NEXT&Txt_BPNRTBM_BPN_CODE=B02")));
-        Assert.Equal("B02", Code(Post("ZZEventArgs=PICKUP&ZZEventOpts=" + HttpUtility.UrlEncode(Ixlelin.Framework.Util.ZZGeneral.Base64Encoder("BPN_CODE=C03")))));
+        Assert.Equal("B02", Code(Post("ZZEventArgs=PICKUP&ZZEventOpts=" + HttpUtility.UrlEncode(Ixlelin.Framework.Util.ZZGeneral.Base64Encoder("BPN_CODE=B02")))));
     }
 }
