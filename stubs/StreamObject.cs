@@ -110,6 +110,7 @@ namespace Dot.StreamObject
         private int _Next;
         /// <summary>Values waiting for the command whose text names them (@p0, @p1...).</summary>
         internal Dictionary<string, object> Bound = new Dictionary<string, object>();
+        private Dictionary<string, List<string>> _Keys = new Dictionary<string, List<string>>();
 
         public StreamContext(string DbName)
         {
@@ -223,9 +224,11 @@ namespace Dot.StreamObject
             return rows;
         }
 
+        /// <summary>The table's key columns, read once per context: the list asks for every cell.</summary>
         internal List<string> Keys(string table)
         {
-            return Rows("SELECT name FROM pragma_table_info({0}) WHERE pk > 0 ORDER BY pk", table).ConvertAll(row => row.getValue("name"));
+            if (!_Keys.ContainsKey(table)) _Keys[table] = Rows("SELECT name FROM pragma_table_info({0}) WHERE pk > 0 ORDER BY pk", table).ConvertAll(row => row.getValue("name"));
+            return _Keys[table];
         }
 
         private string Format(string sql, object[] values)
