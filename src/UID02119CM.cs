@@ -149,9 +149,8 @@ namespace Ixlelin.UserPanel
 
   			QueryRows query = new QueryRows(Trans);
   			query.CommandText = obZZQLite.SQLStatement; 
-  			// This read is capped at a fixed 10 rows, separate from the limit set on the statement
-  			// above.
-  			query.Top = 10; 
+  			// The read takes the same limit as the statement above: Top rows and one more.
+  			query.Top = objEventArgs.Top + 1; 
   			query.Open();
 			
    			Wxf _Wxf = new Wxf();

@@ -431,9 +431,8 @@ namespace Ixlelin.UserPanel
                 }
             finally
             {
-                // If creating the context threw, Trans may still be null here and Close would
-                // throw from finally.
-                Trans.Close();
+                // If creating the context threw, Trans is still null and there is nothing to close.
+                if (Trans != null) Trans.Close();
 
                 ZZTrace.Debug(ZFILE_NAME, "Finally");
             }

@@ -45,11 +45,11 @@ public class SearchTests : DbTest
     }
 
     [Fact]
-    public void Search_is_limited_to_Top_plus_one_and_at_most_ten_rows()
+    public void Search_is_limited_to_Top_plus_one()
     {
         for (int i = 10; i < 22; i++) Exec("INSERT INTO BPNRTBM (BPN_CODE) VALUES ('P" + i + "')");
         Assert.Equal("P10,P11,P12", Codes(Search(2)));
-        Assert.Equal(10, Search(50).Wxf.Rows.Count);
+        Assert.Equal(11, Search(10).Wxf.Rows.Count);
     }
 
     [Fact]
