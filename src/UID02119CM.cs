@@ -149,8 +149,8 @@ namespace Ixlelin.UserPanel
 
   			QueryRows query = new QueryRows(Trans);
   			query.CommandText = obZZQLite.SQLStatement; 
-  			// The read takes the same limit as the statement above: Top rows and one more.
-  			query.Top = objEventArgs.Top + 1; 
+  			// The read takes the statement's own limit: Top rows and one more.
+  			query.Top = obZZSQLStatement.Restrict; 
   			query.Open();
 			
    			Wxf _Wxf = new Wxf();
