@@ -156,25 +156,23 @@ namespace Ixlelin.UserPanel
    			Wxf _Wxf = new Wxf();
   			_Wxf.XDeclareStart();
   			
-  			AttributeMapping _AttributeMapping;
   			// The declared columns follow the order of AttributeMappings. The loop below relies on
   			// the same order.
   			foreach(AttributeMapping item in obZZQLite.AttributeMappings) 
   			{
-  				_AttributeMapping = item;
-   				_Wxf.XDeclare(_AttributeMapping);
+   				_Wxf.XDeclare(item);
   			}
   			
   			_Wxf.XDeclareFinal();
   			
-			string temp = "";
+			string pkData = "";
 			ZZCOLUMN obZZCOLUMN = new ZZCOLUMN();
 			obZZCOLUMN.Trans = Trans;
 			
 	  		while(!query.EOF) 
 			{
-				// temp is reset for every row, so each row's PK_DATA holds only that row's keys.
-				temp = "";
+				// pkData is reset for every row, so each row's PK_DATA holds only that row's keys.
+				pkData = "";
 				_Wxf.AddNew();
       			
       			// idx moves in step with AttributeMappings, so query[idx] is the column declared
@@ -183,26 +181,25 @@ namespace Ixlelin.UserPanel
       			int idx = 0;
       			foreach(AttributeMapping item in obZZQLite.AttributeMappings) 
       			{
-      				_AttributeMapping = item;
       				object obj = query[idx];
-      				_Wxf[_AttributeMapping.Name] = obj;
+      				_Wxf[item.Name] = obj;
    
       				// PK COLUMN
-   					obZZCOLUMN.getDefault(_AttributeMapping.TableName,_AttributeMapping.ColumnName);
+   					obZZCOLUMN.getDefault(item.TableName,item.ColumnName);
    					// Only key columns go into PK_DATA. Each one is written as "COLUMN=value",
    					// Base64-encoded, and the pieces are joined with "|". With a single key
    					// column, the result is just Base64("BPN_CODE=A01").
    					if(obZZCOLUMN.PK_COLUMN_BIT) {
-      					if(temp != "") {
-         					temp += "|";
+      					if(pkData != "") {
+         					pkData += "|";
       					}
-      					temp += Ixlelin.Framework.Util.ZZGeneral.Base64Encoder(_AttributeMapping.ColumnName + "=" +obj);
+      					pkData += Ixlelin.Framework.Util.ZZGeneral.Base64Encoder(item.ColumnName + "=" +obj);
    					}
    
       				idx = idx + 1;
       			}
       			
-      			_Wxf.PK_DATA = temp;
+      			_Wxf.PK_DATA = pkData;
       			_Wxf.Update();
       			
       			query.MoveNext();
