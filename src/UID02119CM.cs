@@ -218,8 +218,6 @@ namespace Ixlelin.UserPanel
    				return _Entity;
    			}
 
-   			List<UID02119CE> _Entitys = new List<UID02119CE>();
-
    			// <--TABLE_CLASS_CREATE
    			CriteriaRetrieve objRetrieveEntity = new CriteriaRetrieve(typeof(BPNRTBMEntity));
    			objRetrieveEntity.Top = objEventArgs.Top;
@@ -283,8 +281,8 @@ ZZTrace.Debug(ZFILE_NAME, "...LOOKUP_DATA...["+objEventArgs.Data["LOOKUP_DATA"])
 						// its own sub-condition. Otherwise the expression goes directly onto the
 						// main condition.
 						if(objEventArgs.Data.Count>1) {
-							Condition cTemp = objCondition.NewCondition();
-							cTemp.Expression(_lookupName, _lookupData);
+							Condition _lookupCondition = objCondition.NewCondition();
+							_lookupCondition.Expression(_lookupName, _lookupData);
 						} else {
 							objCondition.Expression(_lookupName, _lookupData);
 						}
