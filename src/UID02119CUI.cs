@@ -93,7 +93,7 @@ namespace Ixlelin.UserPanel
 
             UID02119CE          cEntity         = _UID02119CV.Entity;
             Spliter             spEventOpts     = null;
-            String              cTemp           = "";
+            String              cLookupColumns  = "";
 
             
             cEntity.BPN_CODE                                        = _UID02119CV.ZZPanels["UID02119A", "XBPN_CODE"];
@@ -114,21 +114,21 @@ namespace Ixlelin.UserPanel
                  {
                     // "ZZLOOKUP_ANY_COLUMN" searches across all listed columns; each name is
                     // prefixed with ';', so the list starts with an empty entry.
-                    cTemp = ""; 
+                    cLookupColumns = ""; 
 
-                    cTemp += ";BPNRTBM.BPN_CODE"; 
-                    cTemp += ";BPNRTBM.BPN_NAME01"; 
-                    cTemp += ";BPNRTBM.ACC_CODE01"; 
-                    cTemp += ";BPNRTBM.ACC_CODE02"; 
-                    cTemp += ";BPNRTBM.ACC_CODE03"; 
-                    cTemp += ";BPNRTBM.ACC_CODE04"; 
-                    cTemp += ";BPNRTBM.ACC_CODE05"; 
-                    cTemp += ";BPNRTBM.ACC_CODE06"; 
-                    cTemp += ";BPNRTBM.ACC_CODE07"; 
-                    cTemp += ";BPNRTBM.ACC_CODE08"; 
+                    cLookupColumns += ";BPNRTBM.BPN_CODE"; 
+                    cLookupColumns += ";BPNRTBM.BPN_NAME01"; 
+                    cLookupColumns += ";BPNRTBM.ACC_CODE01"; 
+                    cLookupColumns += ";BPNRTBM.ACC_CODE02"; 
+                    cLookupColumns += ";BPNRTBM.ACC_CODE03"; 
+                    cLookupColumns += ";BPNRTBM.ACC_CODE04"; 
+                    cLookupColumns += ";BPNRTBM.ACC_CODE05"; 
+                    cLookupColumns += ";BPNRTBM.ACC_CODE06"; 
+                    cLookupColumns += ";BPNRTBM.ACC_CODE07"; 
+                    cLookupColumns += ";BPNRTBM.ACC_CODE08"; 
                     
                     _XEventArgs.Data["LOOKUP_DATA"]                 = _UID02119CV.ZZLookup;
-                    _XEventArgs.Data["LOOKUP_COLUMN_NAME"]          = cTemp;
+                    _XEventArgs.Data["LOOKUP_COLUMN_NAME"]          = cLookupColumns;
 
                     _UID02119CV.ZZPanels["UID02119C", "lookup"]     = _UID02119CV.ZZLookup;
                     // The marker is saved rather than the column list, so on ACTIVETAB the
@@ -451,7 +451,6 @@ namespace Ixlelin.UserPanel
         {
             _UID02119CV.OnInit(objHttpContext);
 
-            DbName                          = _UID02119CV.DbName;
             DbName                          = _UID02119CV.DbName;
 
             ZZEventArgs                     = _UID02119CV.ZZEventArgs;
